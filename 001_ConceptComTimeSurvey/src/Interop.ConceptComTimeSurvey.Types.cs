@@ -1,6 +1,5 @@
 namespace ConceptComTimeSurvey
 {
-    using System;
     using System.Runtime.InteropServices;
 
     public enum xn_eTimeSurveyProductionSheets
