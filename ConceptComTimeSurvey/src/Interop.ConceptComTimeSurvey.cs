@@ -35,10 +35,8 @@ namespace ConceptComTimeSurvey
 
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsGuid = new Guid("FA782101-58E7-48CF-AF64-917710693AF9");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -53,9 +51,7 @@ namespace ConceptComTimeSurvey
                         this.Init();
                     }
                     __cptTimeSurveyQty_SinkHelper sinkHelper = new __cptTimeSurveyQty_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_ChangeRilRightDelegate = value;
                     this.m_aEventSinkHelpers.Add(sinkHelper);
                 }

@@ -105,10 +105,8 @@ namespace WelraVan
 
         private void Init()
         {
-            IConnectionPoint point;
             Guid riid = new Guid("C7DD2F76-610E-4C11-B128-2DE2BA41A569");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -122,9 +120,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogCloseDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -144,9 +140,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogOKDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -166,9 +160,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FileChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -188,9 +180,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FolderChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -210,9 +200,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_InitDialogDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -232,9 +220,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_TypeChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -254,9 +240,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_WMCommandDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -704,10 +688,8 @@ namespace WelraVan
 
         private void Init()
         {
-            IConnectionPoint point;
             Guid riid = new Guid("17AF1EF1-1020-4766-80AD-5D24DD012A82");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -721,9 +703,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnTimer_SinkHelper helper = new __xnTimer_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnTimerDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
