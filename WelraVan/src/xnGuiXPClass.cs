@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.CompilerServices;
-    using WelraVan;
     using System.Runtime.InteropServices;
 
     [Guid("4EFA61DF-ADC0-41CF-8D0F-D41AF7144B21")]

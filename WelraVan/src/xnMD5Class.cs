@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.CompilerServices;
-    using WelraVan;
     using System.Runtime.InteropServices;
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FAppObject | TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FPreDeclId), ClassInterface(ClassInterfaceType.None), Guid("DF696351-8365-48B3-9EF1-8EFF464E0C32")]
